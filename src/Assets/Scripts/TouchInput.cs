@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class TouchInput : MonoBehaviour {
+    void Update() {
+    }
+}
