@@ -30,8 +30,9 @@ namespace UnityEngine
 
 		public void SetActive(bool value)
 		{
+			bool wasActive = active;
 			active = value;
-			if (value)
+			if (value && !wasActive)
 			{
 				Engine.AwakeActive();
 			}
@@ -92,7 +93,7 @@ namespace UnityEngine
 
 	public class Component
 	{
-		public GameObject gameObject;
+		public GameObject gameObject { get; internal set; }
 		internal bool awoken, started;
 
 		public T GetComponent<T>() where T : Component
@@ -108,7 +109,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
-		public bool enabled = true;
+		public bool enabled { get; set; } = true;
 
 		public void StartCoroutine(IEnumerator routine)
 		{
