@@ -10,21 +10,21 @@ public class GameOver : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		StartCoroutine (EndGame ());
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if (statmanager.money < 0 && jobmanager.tickValue <= 0) {
-			RestartGame ();
+			StartCoroutine (EndGame ());
+			enabled = false;
 		}
 	}
 
 	IEnumerator EndGame() {
 				while (true) {
-						RestartGame ();
 						infoWindow.text = "You have failed at Life!";
 						yield return new WaitForSeconds (7);
+						RestartGame ();
 				}
 		}
 

@@ -12,7 +12,7 @@ public class GlobalScript : MonoBehaviour {
 	public int moneyPerClick;
 
 	public int totalClicks;
-	public int totalMoneyEarned;
+	public float totalMoneyEarned;
 	public float currentPlayTime, totalPlayTime;
 	public string timeConverterCurrent, timeConverterTotal;
 

@@ -51,6 +51,6 @@ public class MoneyPerSec : MonoBehaviour
     public void AutoGoldPerSec()
     {
         statManager.money += GetMoneyPerSec() / 10;
-        global.totalMoneyEarned += (int)GetMoneyPerSec();
+        global.totalMoneyEarned += GetMoneyPerSec() / 10;
     }
 }
