@@ -91,12 +91,12 @@ public static class Program
 		}
 		foreach (GameObject gameObject in Engine.Objects)
 		{
-			Text text = gameObject.GetComponent<Text>();
-			Image image = gameObject.GetComponent<Image>();
 			if (!gameObject.activeInHierarchy)
 			{
 				continue;
 			}
+			Text text = gameObject.GetComponent<Text>();
+			Image image = gameObject.GetComponent<Image>();
 			if (text != null && Changed(text, text.text))
 			{
 				Console.WriteLine(gameObject.name + ": " + text.text.Replace("\n", " | "));
