@@ -102,9 +102,10 @@ public static class MainScene
 	{
 		foreach (GameObject gameObject in Engine.Objects)
 		{
-			if (gameObject.activeInHierarchy && gameObject.GetComponent(type) != null)
+			Component component = gameObject.GetComponent(type);
+			if (component != null && gameObject.activeInHierarchy)
 			{
-				return gameObject.GetComponent(type);
+				return component;
 			}
 		}
 		return null;

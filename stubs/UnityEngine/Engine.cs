@@ -84,12 +84,8 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void StartCoroutine(IEnumerator steps)
-		{
-			Step(steps);
-		}
-
-		static void Step(IEnumerator steps)
+		// Runs the coroutine to its first yield, then on from each wait.
+		internal static void Step(IEnumerator steps)
 		{
 			if (steps.MoveNext())
 			{

@@ -113,7 +113,7 @@ namespace UnityEngine
 
 		public void StartCoroutine(IEnumerator routine)
 		{
-			Engine.StartCoroutine(routine);
+			Engine.Step(routine);
 		}
 	}
 }
