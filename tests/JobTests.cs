@@ -107,11 +107,11 @@ public class JobTests
 		Game.Money = 100;
 		Game.Do("CarManager.PurchaseCar");
 		Assert.Equal("Bought a new vehicle!", Game.Text("infoWindow"));
+		// The second vehicle costs one step more than the first.
+		Assert.Equal("Vehicle 1\nCost: 185\nMoney Earned: * 2", Game.Text("cDisplay"));
 		Game.Do("CarManager.FreeUpgrade");
 		Assert.Equal("You win a new vehicle!", Game.Text("infoWindow"));
-		Assert.Equal("Vehicle 2\nCost: 100\nMoney Earned: * 3", Game.Text("cDisplay"));
-		Game.Money = 100;
-		Game.Do("CarManager.PurchaseCar");
+		Assert.Equal("Vehicle 2\nCost: 342\nMoney Earned: * 3", Game.Text("cDisplay"));
 		Assert.Equal("Vehicle 2", Game.Sprite("carImage2"));
 	}
 

@@ -155,7 +155,7 @@ public class AccessManager : MonoBehaviour {
 		if (aIndex < 14) {
 			aIndex++;
 			AccessoriesPerks ();
-			aCost = Mathf.Round(baseCost * Mathf.Pow(1.85f, aIndex));
+			aCost = Mathf.Round(baseCost * Mathf.Pow(1.98f, aIndex));
 		}
 	}
 }

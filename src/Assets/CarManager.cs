@@ -53,7 +53,7 @@ public class CarManager : MonoBehaviour {
 	public void PurchaseCar(){
 		if (statmanager.money >= cCost && cName [cIndex] != "1972 Plymouth 'Cuda") {
 			statmanager.money -= cCost;
-			cCost = Mathf.Round(baseCost * Mathf.Pow(1.85f, cIndex));
+			cCost = Mathf.Round(baseCost * Mathf.Pow(1.85f, cIndex + 1));
 			CarPerks ();
 			settings.SoundUpgrade ();
 			carsprite.carIndex++;
@@ -72,6 +72,8 @@ public class CarManager : MonoBehaviour {
 	public void FreeUpgrade(){
 		if (cIndex < 14) {
 			cIndex++;
+			cCost = Mathf.Round(baseCost * Mathf.Pow(1.85f, cIndex));
+			carsprite.carIndex++;
 			infoWindow.text = "You win a new vehicle!";
 		}
 	}

@@ -146,7 +146,7 @@ public class JobTeacherManager : MonoBehaviour
 
         if (jobLevel == 3)
         {
-            if (skillmanager.vCharm >= 3 && skillmanager.vIntelligence >= 3 && skillmanager.vSkill >= 2 && skillmanager.vStrength >= 1)
+            if (skillmanager.vCharm >= 3 && skillmanager.vIntelligence >= 3 && skillmanager.vSkill >= 3 && skillmanager.vStrength >= 1)
             {
                 YesNo = true;
             }

@@ -126,7 +126,7 @@ public class JobArchitectManager : MonoBehaviour {
 			YesNo = true;
 		}
 		
-		if (jobLevel == 5 && skillmanager.vIntelligence >= 7 && skillmanager.vSkill >= 7 && skillmanager.vStrength >= 5) {
+		if (jobLevel == 5 && skillmanager.vIntelligence >= 5 && skillmanager.vSkill >= 6 && skillmanager.vStrength >= 4) {
 			YesNo = true;
 		}
 		

@@ -74,9 +74,9 @@ public class Relationships : MonoBehaviour {
             {
                 statmanager.money -= rCost;
                 rCost = Mathf.Round(baseCost * Mathf.Pow(1.15f,rIndex));
+                settings.SoundUpgrade();
             }
             qualified = false;
-            settings.SoundUpgrade();
         }
         else if (statmanager.money <= rCost)
         {

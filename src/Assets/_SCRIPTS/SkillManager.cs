@@ -477,7 +477,7 @@ public class SkillManager : MonoBehaviour {
             GetComponent<Image>().color = standard;
 
         }
-        if (_sliderSki.value >= 100.0f)
+        if (_sliderStr.value >= 100.0f || _sliderInt.value >= 100.0f || _sliderCha.value >= 100.0f || _sliderSki.value >= 100.0f)
         {
             GetComponent<Image>().color = affordable;
         }
