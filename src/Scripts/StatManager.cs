@@ -70,43 +70,43 @@ public class StatManager : MonoBehaviour
 	//Determine the start job based on what the player chooses
 	void StartJob()
     {
-		if (jobChoice == ("Chef"))
+		if (jobChoice == "Chef")
 		{
 			jobIndex = 1;
 		}
-		if (jobChoice == ("Architect"))
+		if (jobChoice == "Architect")
 		{
 			jobIndex = 2;
 		}
-		if (jobChoice == ("Police"))
+		if (jobChoice == "Police")
 		{
 			jobIndex = 3;
 		}
-		if (jobChoice == ("Business"))
+		if (jobChoice == "Business")
 		{
 			jobIndex = 4;
 		}
-		if (jobChoice == ("Investor"))
+		if (jobChoice == "Investor")
 		{
 			jobIndex = 5;
 		}
-		if (jobChoice == ("Mafia"))
+		if (jobChoice == "Mafia")
 		{
 			jobIndex = 6;
 		}
-		if (jobChoice == ("Teacher"))
+		if (jobChoice == "Teacher")
 		{
 			jobIndex = 7;
 		}
-		if (jobChoice == ("Doctor"))
+		if (jobChoice == "Doctor")
 		{
 			jobIndex = 8;
 		}
-		if (jobChoice == ("Electrician"))
+		if (jobChoice == "Electrician")
 		{
 			jobIndex = 9;
 		}
-		if (jobChoice == ("Grocery"))
+		if (jobChoice == "Grocery")
 		{
 			jobIndex = 10;
 		}

@@ -50,7 +50,7 @@ public class ToysManager : MonoBehaviour
 	void Update ()
 	{
         //Displays the current toy/upgrade and their cost and what they give if they exist
-        if (tName[tIndex] == ("Private Island"))
+        if (tName[tIndex] == "Private Island")
         {
 			tDisplay.text = tName[tIndex] + "\nMAXED";
 		}
@@ -75,7 +75,7 @@ public class ToysManager : MonoBehaviour
         }
 		else
         {
-			_slider.value = ((statmanager.money / tCost) * 100);
+			_slider.value = (statmanager.money / tCost) * 100;
 		}
 	}
 
@@ -91,7 +91,7 @@ public class ToysManager : MonoBehaviour
 				ToysPerk();
 				settings.SoundUpgrade();
 				statmanager.money -= tCost;
-				tCost = (Mathf.Round(baseCost * Mathf.Pow(1.5f, tIndex)));
+				tCost = Mathf.Round(baseCost * Mathf.Pow(1.5f, tIndex));
 			}
 			
 		}
@@ -111,77 +111,77 @@ public class ToysManager : MonoBehaviour
 	{
 		if (tIndex == 0)
 		{
-			showIncrease = ("Int + 1");
+			showIncrease = "Int + 1";
 		}
 		if (tIndex == 1)
 		{
 			skillmanager.vIntelligence += 1f;
-			showIncrease = ("Ski + 1");
+			showIncrease = "Ski + 1";
 		}
 		if (tIndex == 2)
 		{
 			skillmanager.vSkill += 1f;
-			showIncrease = ("Skill + 1");
+			showIncrease = "Skill + 1";
 		}
 		if(tIndex == 3)
         {
 			skillmanager.vSkill += 1f;
-			showIncrease = ("Str + 1");
+			showIncrease = "Str + 1";
 		}
         if (tIndex == 4)
         {
 			skillmanager.vStrength += 1f;
-			showIncrease = ("Str + 1");
+			showIncrease = "Str + 1";
 		}
         if (tIndex == 5)
         {
 			skillmanager.vStrength += 1f;
-			showIncrease = ("Skill + 1");
+			showIncrease = "Skill + 1";
 			accsprite.imageATV.sprite = accsprite.toySprites[3];
 		}
         if (tIndex == 6)
         {
 			skillmanager.vSkill += 1f;
-			showIncrease = ("Str + 1");
+			showIncrease = "Str + 1";
 		}
         if (tIndex == 7)
         {
 			skillmanager.vStrength += 1f;
-			showIncrease = ("Str + 1");
+			showIncrease = "Str + 1";
 			accsprite.imageATV.sprite = accsprite.toySprites[4];
 		}
         if (tIndex == 8)
         {
 			skillmanager.vStrength += 1f;
-			showIncrease = ("Int + 1");
+			showIncrease = "Int + 1";
 			accsprite.imageTennisCourt.sprite = accsprite.toySprites[2];
 		}
         if (tIndex == 9)
         {
 			skillmanager.vIntelligence += 1f;
-			showIncrease = ("Cha + 1");
+			showIncrease = "Cha + 1";
 			accsprite.imageSpeedBoat.sprite = accsprite.toySprites[7];
 		}
         if (tIndex == 10)
         {
 			skillmanager.vCharm += 1f;
-			showIncrease = ("Str + 2");
+			showIncrease = "Str + 2";
 		}
         if (tIndex == 11)
         {
 			skillmanager.vStrength += 1f;
-			showIncrease = ("Cha + 1");
+			showIncrease = "Cha + 1";
 		}
         if (tIndex == 12)
         {
 			skillmanager.vCharm += 1f;
-			showIncrease = ("Int + 3");
+			showIncrease = "Int + 3";
 			accsprite.imageYacht.sprite = accsprite.toySprites[6];
 		}
         if (tIndex == 13)
         {
 			skillmanager.vIntelligence += 3f;
-			showIncrease = ("All + 2");
+			showIncrease = "All + 2";
 			accsprite.imageSpaceX.sprite = accsprite.toySprites[1];
 		}
         if (tIndex == 14)

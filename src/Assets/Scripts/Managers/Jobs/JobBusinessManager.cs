@@ -21,108 +21,108 @@ public class JobBusinessManager : MonoBehaviour {
 
 	public void JobSelector()
 	{
-        if (jobLevel == (0))
+        if (jobLevel == 0)
         {
-            jobName = ("Unemployed");
+            jobName = "Unemployed";
 
-            clickPower = (1);
+            clickPower = 1;
         }
-        if (jobLevel == (1))
+        if (jobLevel == 1)
         {
-            jobName = ("Intern");
+            jobName = "Intern";
 
-            clickPower = (3);
+            clickPower = 3;
             charm = 2;
             intelligence = 0;
             skill = 0;
             strength = 0;
         }
 
-        if (jobLevel == (2))
+        if (jobLevel == 2)
         {
-            jobName = ("Mail Clerk");
+            jobName = "Mail Clerk";
 
-            clickPower = (5);
+            clickPower = 5;
             charm = 3;
             intelligence = 2;
             skill = 1;
             strength = 0;
         }
-        if (jobLevel == (3))
+        if (jobLevel == 3)
         {
-            jobName = ("Data Entry");
+            jobName = "Data Entry";
 
-            clickPower = (13);
+            clickPower = 13;
             charm = 5;
             intelligence = 4;
             skill = 3;
             strength = 1;
         }
-        if (jobLevel == (4))
+        if (jobLevel == 4)
         {
-            jobName = ("TPS Reporter");
+            jobName = "TPS Reporter";
 
-            clickPower = (28);
+            clickPower = 28;
             charm = 6;
             intelligence = 4;
             skill = 4;
             strength = 1;
         }
-        if (jobLevel == (5))
+        if (jobLevel == 5)
         {
-            jobName = ("Team Lead");
+            jobName = "Team Lead";
 
-            clickPower = (45);
+            clickPower = 45;
             charm = 7;
             intelligence = 5;
             skill = 5;
             strength = 1;
         }
-        if (jobLevel == (6))
+        if (jobLevel == 6)
         {
-            jobName = ("Project Manager");
+            jobName = "Project Manager";
 
-            clickPower = (90);
+            clickPower = 90;
             charm = 12;
             intelligence = 10;
             skill = 9;
             strength = 4;
         }
-        if (jobLevel == (7))
+        if (jobLevel == 7)
         {
-            jobName = ("Senior Consultant");
+            jobName = "Senior Consultant";
 
-            clickPower = (133);
+            clickPower = 133;
             charm = 14;
             intelligence = 12;
             skill = 10;
             strength = 5;
         }
-        if (jobLevel == (8))
+        if (jobLevel == 8)
         {
-            jobName = ("Vice President");
+            jobName = "Vice President";
 
-            clickPower = (233);
+            clickPower = 233;
             charm = 20;
             intelligence = 17;
             skill = 17;
             strength = 8;
         }
-        if (jobLevel == (9))
+        if (jobLevel == 9)
         {
-            jobName = ("CEO");
+            jobName = "CEO";
 
-            clickPower = (433);
+            clickPower = 433;
             charm = 28;
             intelligence = 24;
             skill = 26;
             strength = 10;
         }
-        if (jobLevel == (10))
+        if (jobLevel == 10)
         {
-            jobName = ("Chairman of the Board");
+            jobName = "Chairman of the Board";
 
-            clickPower = (733);
+            clickPower = 733;
         }
     }
     public bool JobPromoteCheck(bool YesNo)
@@ -179,16 +179,16 @@ public class JobBusinessManager : MonoBehaviour {
         }
         if (jobLevel == 10)
         {
-            infoWindow.text = ("You already reached the top of your field!");
+            infoWindow.text = "You already reached the top of your field!";
             return YesNo;
         }
         if (YesNo == false)
         {
-            infoWindow.text = ("Improve your stats to promote.");
+            infoWindow.text = "Improve your stats to promote.";
         }
         if (YesNo == true)
         {
-            infoWindow.text = ("Congratulations. You're promoted!");
+            infoWindow.text = "Congratulations. You're promoted!";
         }
         return YesNo;
     }

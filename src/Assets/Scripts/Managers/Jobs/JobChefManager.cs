@@ -21,108 +21,108 @@ public class JobChefManager : MonoBehaviour {
 
 	public void JobSelector()
 	{
-        if (jobLevel == (0))
+        if (jobLevel == 0)
         {
-            jobName = ("Unemployed");
+            jobName = "Unemployed";
 
-            clickPower = (1);
+            clickPower = 1;
         }
-        if (jobLevel == (1))
+        if (jobLevel == 1)
         {
-            jobName = ("Deep Fryer");
+            jobName = "Deep Fryer";
 
-            clickPower = (2);
+            clickPower = 2;
             charm = 0;
             intelligence = 2;
             skill = 0;
             strength = 0;
         }
 
-        if (jobLevel == (2))
+        if (jobLevel == 2)
         {
-            jobName = ("Food Cashier");
+            jobName = "Food Cashier";
 
-            clickPower = (4);
+            clickPower = 4;
             charm = 2;
             intelligence = 3;
             skill = 2;
             strength = 0;
         }
-        if (jobLevel == (3))
+        if (jobLevel == 3)
         {
-            jobName = ("Drive Thru Operator");
+            jobName = "Drive Thru Operator";
 
-            clickPower = (10);
+            clickPower = 10;
             charm = 2;
             intelligence = 4;
             skill = 3;
             strength = 2;
 
         }
-        if (jobLevel == (4))
+        if (jobLevel == 4)
         {
-            jobName = ("Burger Maker");
+            jobName = "Burger Maker";
 
-            clickPower = (25);
+            clickPower = 25;
             charm = 2;
             intelligence = 4;
             skill = 4;
             strength = 3;
         }
-        if (jobLevel == (5))
+        if (jobLevel == 5)
         {
-            jobName = ("Fry Cook");
+            jobName = "Fry Cook";
 
-            clickPower = (41);
+            clickPower = 41;
             charm = 4;
             intelligence = 5;
             skill = 5;
             strength = 3;
         }
-        if (jobLevel == (6))
+        if (jobLevel == 6)
         {
-            jobName = ("Line Cook");
+            jobName = "Line Cook";
 
-            clickPower = (70);
+            clickPower = 70;
             charm = 10;
             intelligence = 8;
             skill = 10;
             strength = 5;
         }
-        if (jobLevel == (7))
+        if (jobLevel == 7)
         {
-            jobName = ("Sous Chef");
+            jobName = "Sous Chef";
 
-            clickPower = (140);
+            clickPower = 140;
             charm = 10;
             intelligence = 10;
             skill = 14;
             strength = 8;
         }
-        if (jobLevel == (8))
+        if (jobLevel == 8)
         {
-            jobName = ("Executive Chef");
+            jobName = "Executive Chef";
 
-            clickPower = (200);
+            clickPower = 200;
             charm = 15;
             intelligence = 18;
             skill = 20;
             strength = 12;
         }
-        if (jobLevel == (9))
+        if (jobLevel == 9)
         {
-            jobName = ("Restauranteur");
-            clickPower = (380);
+            jobName = "Restauranteur";
+            clickPower = 380;
             charm = 21;
             intelligence = 23;
             skill = 30;
             strength = 18;
         }
-        if (jobLevel == (10))
+        if (jobLevel == 10)
         {
-            jobName = ("Iron Chef");
+            jobName = "Iron Chef";
 
-            clickPower = (645);
+            clickPower = 645;
         }
     }
     public bool JobPromoteCheck(bool YesNo)
@@ -179,16 +179,16 @@ public class JobChefManager : MonoBehaviour {
         }
         if (jobLevel == 10)
         {
-            infoWindow.text = ("You already reached the top of your field!");
+            infoWindow.text = "You already reached the top of your field!";
             return YesNo;
         }
         if (YesNo == false)
         {
-            infoWindow.text = ("Improve your stats to promote.");
+            infoWindow.text = "Improve your stats to promote.";
         }
         if (YesNo == true)
         {
-            infoWindow.text = ("Congratulations. You're promoted!");
+            infoWindow.text = "Congratulations. You're promoted!";
         }
         return YesNo;
     }

@@ -21,107 +21,107 @@ public class JobDoctorManager : MonoBehaviour {
 
 	public void JobSelector()
 	{
-        if (jobLevel == (0))
+        if (jobLevel == 0)
         {
-            jobName = ("Unemployed");
+            jobName = "Unemployed";
 
-            clickPower = (1);
+            clickPower = 1;
         }
-        if (jobLevel == (1))
+        if (jobLevel == 1)
         {
-            jobName = ("College Student");
+            jobName = "College Student";
 
-            clickPower = (2);
+            clickPower = 2;
             intelligence = 2;
             skill = 1;
             strength = 1;
         }
 
-        if (jobLevel == (2))
+        if (jobLevel == 2)
         {
-            jobName = ("Medical Student");
+            jobName = "Medical Student";
 
-            clickPower = (5);
+            clickPower = 5;
             charm = 1;
             intelligence = 3;
             skill = 3;
             strength = 2;
         }
-        if (jobLevel == (3))
+        if (jobLevel == 3)
         {
-            jobName = ("Intern");
+            jobName = "Intern";
 
-            clickPower = (13);
+            clickPower = 13;
             charm = 3;
             intelligence = 5;
             skill = 5;
             strength = 3;
 
         }
-        if (jobLevel == (4))
+        if (jobLevel == 4)
         {
-            jobName = ("ER Doctor");
+            jobName = "ER Doctor";
 
-            clickPower = (31);
+            clickPower = 31;
             charm = 4;
             intelligence = 7;
             skill = 6;
             strength = 4;
         }
-        if (jobLevel == (5))
+        if (jobLevel == 5)
         {
-            jobName = ("ICU Doctor");
+            jobName = "ICU Doctor";
 
-            clickPower = (48);
+            clickPower = 48;
             charm = 6;
             intelligence = 9;
             skill = 8;
             strength = 4;
         }
-        if (jobLevel == (6))
+        if (jobLevel == 6)
         {
-            jobName = ("Private Practice DR");
+            jobName = "Private Practice DR";
 
-            clickPower = (90);
+            clickPower = 90;
             charm = 10;
             intelligence = 14;
             skill = 14;
             strength = 6;
         }
-        if (jobLevel == (7))
+        if (jobLevel == 7)
         {
-            jobName = ("Post Grad Study");
+            jobName = "Post Grad Study";
 
-            clickPower = (144);
+            clickPower = 144;
             charm = 12;
             intelligence = 15;
             skill = 15;
             strength = 6;
         }
-        if (jobLevel == (8))
+        if (jobLevel == 8)
         {
-            jobName = ("Neurologist");
+            jobName = "Neurologist";
 
-            clickPower = (250);
+            clickPower = 250;
             charm = 18;
             intelligence = 20;
             skill = 20;
             strength = 10;
         }
-        if (jobLevel == (9))
+        if (jobLevel == 9)
         {
-            jobName = ("Head Administrator");
-            clickPower = (500);
+            jobName = "Head Administrator";
+            clickPower = 500;
             charm = 22;
             intelligence = 25;
             skill = 30;
             strength = 18;
         }
-        if (jobLevel == (10))
+        if (jobLevel == 10)
         {
-            jobName = ("Hospital Director");
+            jobName = "Hospital Director";
 
-            clickPower = (775);
+            clickPower = 775;
         }
     }
     public bool JobPromoteCheck(bool YesNo)
@@ -179,16 +179,16 @@ public class JobDoctorManager : MonoBehaviour {
         }
         if (jobLevel == 10)
         {
-            infoWindow.text = ("You already reached the top of your field!");
+            infoWindow.text = "You already reached the top of your field!";
             return YesNo;
         }
         if (YesNo == false)
         {
-            infoWindow.text = ("Improve your stats to promote.");
+            infoWindow.text = "Improve your stats to promote.";
         }
         if (YesNo == true)
         {
-            infoWindow.text = ("Congratulations. You're promoted!");
+            infoWindow.text = "Congratulations. You're promoted!";
         }
         return YesNo;
     }

@@ -21,108 +21,108 @@ public class JobElectricianManager : MonoBehaviour {
 
 	public void JobSelector()
 	{
-        if (jobLevel == (0))
+        if (jobLevel == 0)
         {
-            jobName = ("Unemployed");
+            jobName = "Unemployed";
 
-            clickPower = (1);
+            clickPower = 1;
         }
-        if (jobLevel == (1))
+        if (jobLevel == 1)
         {
-            jobName = ("High School Student");
+            jobName = "High School Student";
 
-            clickPower = (2);
+            clickPower = 2;
             intelligence = 1;
             skill = 1;
             strength = 1;
         }
-        if (jobLevel == (2))
+        if (jobLevel == 2)
         {
-            jobName = ("Trade School");
+            jobName = "Trade School";
 
-            clickPower = (5);
+            clickPower = 5;
             charm = 1;
             intelligence = 2;
             skill = 2;
             strength = 2;
         }
-        if (jobLevel == (3))
+        if (jobLevel == 3)
         {
-            jobName = ("Apprentice");
+            jobName = "Apprentice";
 
-            clickPower = (11);
+            clickPower = 11;
             charm = 1;
             intelligence = 2;
             skill = 4;
             strength = 3;
         }
-        if (jobLevel == (4))
+        if (jobLevel == 4)
         {
-            jobName = ("Electrician Level 1");
+            jobName = "Electrician Level 1";
 
-            clickPower = (24);
+            clickPower = 24;
             charm = 2;
             intelligence = 3;
             skill = 6;
             strength = 4;
         }
-        if (jobLevel == (5))
+        if (jobLevel == 5)
         {
-            jobName = ("Electrician Level 2");
+            jobName = "Electrician Level 2";
 
-            clickPower = (46);
+            clickPower = 46;
             charm = 4;
             intelligence = 5;
             skill = 8;
             strength = 6;
         }
-        if (jobLevel == (6))
+        if (jobLevel == 6)
         {
-            jobName = ("Electrician Level 3");
+            jobName = "Electrician Level 3";
 
-            clickPower = (77);
+            clickPower = 77;
             charm = 8;
             intelligence = 8;
             skill = 13;
             strength = 9;
         }
-        if (jobLevel == (7))
+        if (jobLevel == 7)
         {
-            jobName = ("Artisan Electrician");
+            jobName = "Artisan Electrician";
 
-            clickPower = (135);
+            clickPower = 135;
             charm = 10;
             intelligence = 10;
             skill = 15;
             strength = 10;
         }
 
-        if (jobLevel == (8))
+        if (jobLevel == 8)
         {
-            jobName = ("Master Electrician");
+            jobName = "Master Electrician";
 
-            clickPower = (210);
+            clickPower = 210;
             charm = 18;
             intelligence = 18;
             skill = 23;
             strength = 15;
         }
 
-        if (jobLevel == (9))
+        if (jobLevel == 9)
         {
-            jobName = ("Electrican Company Owner");
+            jobName = "Electrican Company Owner";
 
-            clickPower = (385);
+            clickPower = 385;
             charm = 25;
             intelligence = 28;
             skill = 28;
             strength = 20;
         }
-        if (jobLevel == (10))
+        if (jobLevel == 10)
         {
-            jobName = ("CEO Electrician Franchise");
+            jobName = "CEO Electrician Franchise";
 
-            clickPower = (725);
+            clickPower = 725;
         }
     }
     public bool JobPromoteCheck(bool YesNo)
@@ -180,16 +180,16 @@ public class JobElectricianManager : MonoBehaviour {
         }
         if (jobLevel == 10)
         {
-            infoWindow.text = ("You already reached the top of your field!");
+            infoWindow.text = "You already reached the top of your field!";
             return YesNo;
         }
         if (YesNo == false)
         {
-            infoWindow.text = ("Improve your stats to promote.");
+            infoWindow.text = "Improve your stats to promote.";
         }
         if (YesNo == true)
         {
-            infoWindow.text = ("Congratulations. You're promoted!");
+            infoWindow.text = "Congratulations. You're promoted!";
         }
         return YesNo;
     }

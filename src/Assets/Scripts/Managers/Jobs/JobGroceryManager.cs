@@ -21,108 +21,108 @@ public class JobGroceryManager : MonoBehaviour {
 
 	public void JobSelector()
 	{
-        if (jobLevel == (0))
+        if (jobLevel == 0)
         {
-            jobName = ("Unemployed");
+            jobName = "Unemployed";
 
-            clickPower = (1);
+            clickPower = 1;
         }
-        if (jobLevel == (1))
+        if (jobLevel == 1)
         {
-            jobName = ("Bagger");
+            jobName = "Bagger";
 
-            clickPower = (2);
+            clickPower = 2;
             charm = 0;
             intelligence = 0;
             skill = 0;
             strength = 1;
         }
-        if (jobLevel == (2))
+        if (jobLevel == 2)
         {
-            jobName = ("Stocker");
+            jobName = "Stocker";
 
-            clickPower = (3);
+            clickPower = 3;
             charm = 1;
             intelligence = 1;
             skill = 1;
             strength = 2;
         }
 
-        if (jobLevel == (3))
+        if (jobLevel == 3)
         {
-            jobName = ("Cashier");
+            jobName = "Cashier";
 
-            clickPower = (10);
+            clickPower = 10;
             charm = 2;
             intelligence = 1;
             skill = 2;
             strength = 4;
         }
-        if (jobLevel == (4))
+        if (jobLevel == 4)
         {
-            jobName = ("Butcher");
+            jobName = "Butcher";
 
-            clickPower = (22);
+            clickPower = 22;
             charm = 4;
             intelligence = 3;
             skill = 3;
             strength = 5;
         }
 
-        if (jobLevel == (5))
+        if (jobLevel == 5)
         {
-            jobName = ("Assistant Manager");
+            jobName = "Assistant Manager";
 
-            clickPower = (39);
+            clickPower = 39;
             charm = 6;
             intelligence = 5;
             skill = 4;
             strength = 5;
         }
-        if (jobLevel == (6))
+        if (jobLevel == 6)
         {
-            jobName = ("General Manager");
+            jobName = "General Manager";
 
-            clickPower = (62);
+            clickPower = 62;
             charm = 11;
             intelligence = 10;
             skill = 10;
             strength = 6;
         }
-        if (jobLevel == (7))
+        if (jobLevel == 7)
         {
-            jobName = ("Area Manager");
+            jobName = "Area Manager";
 
-            clickPower = (120);
+            clickPower = 120;
             charm = 13;
             intelligence = 12;
             skill = 11;
             strength = 6;
         }
-        if (jobLevel == (8))
+        if (jobLevel == 8)
         {
-            jobName = ("District Manager");
+            jobName = "District Manager";
 
-            clickPower = (190);
+            clickPower = 190;
             charm = 18;
             intelligence = 20;
             skill = 17;
             strength = 10;
         }
-        if (jobLevel == (9))
+        if (jobLevel == 9)
         {
-            jobName = ("Regional Manager");
-            clickPower = (300);
+            jobName = "Regional Manager";
+            clickPower = 300;
             charm = 24;
             intelligence = 27;
             skill = 26;
             strength = 13;
         }
-        if (jobLevel == (10))
+        if (jobLevel == 10)
         {
-            jobName = ("Chief Executive Officer");
+            jobName = "Chief Executive Officer";
 
-            clickPower = (450);
+            clickPower = 450;
         }
     }
     public bool JobPromoteCheck(bool YesNo)
@@ -179,16 +179,16 @@ public class JobGroceryManager : MonoBehaviour {
         }
         if (jobLevel == 10)
         {
-            infoWindow.text = ("You already reached the top of your field!");
+            infoWindow.text = "You already reached the top of your field!";
             return YesNo;
         }
         if (YesNo == false)
         {
-            infoWindow.text = ("Improve your stats to promote.");
+            infoWindow.text = "Improve your stats to promote.";
         }
         if (YesNo == true)
         {
-            infoWindow.text = ("Congratulations. You're promoted!");
+            infoWindow.text = "Congratulations. You're promoted!";
         }
         return YesNo;
     }

@@ -21,107 +21,107 @@ public class JobInvestorManager : MonoBehaviour {
 
 	public void JobSelector()
 	{
-        if (jobLevel == (0))
+        if (jobLevel == 0)
         {
-            jobName = ("Unemployed");
+            jobName = "Unemployed";
 
-            clickPower = (3);
+            clickPower = 3;
         }
-        if (jobLevel == (1))
+        if (jobLevel == 1)
         {
-            jobName = ("Family Loaner");
+            jobName = "Family Loaner";
 
-            clickPower = (3);
+            clickPower = 3;
             charm = 0;
             intelligence = 2;
             skill = 0;
             strength = 0;
         }
-        if (jobLevel == (2))
+        if (jobLevel == 2)
         {
-            jobName = ("Investor in Savings Account");
+            jobName = "Investor in Savings Account";
 
-            clickPower = (6);
+            clickPower = 6;
             charm = 2;
             intelligence = 4;
             skill = 2;
             strength = 0;
         }
-        if (jobLevel == (3))
+        if (jobLevel == 3)
         {
-            jobName = ("Investor in CDs");
+            jobName = "Investor in CDs";
 
-            clickPower = (14);
+            clickPower = 14;
             charm = 3;
             intelligence = 5;
             skill = 3;
             strength = 0;
         }
-        if (jobLevel == (4))
+        if (jobLevel == 4)
         {
-            jobName = ("Day Trader");
+            jobName = "Day Trader";
 
-            clickPower = (32);
+            clickPower = 32;
             charm = 3;
             intelligence = 6;
             skill = 4;
             strength = 1;
         }
-        if (jobLevel == (5))
+        if (jobLevel == 5)
         {
-            jobName = ("High Risk Stocks");
-            clickPower = (49);
+            jobName = "High Risk Stocks";
+            clickPower = 49;
             charm = 4;
             intelligence = 8;
             skill = 6;
             strength = 1;
         }
-        if (jobLevel == (6))
+        if (jobLevel == 6)
         {
-            jobName = ("Small Business Advisor");
+            jobName = "Small Business Advisor";
 
-            clickPower = (92);
+            clickPower = 92;
             charm = 8;
             intelligence = 13;
             skill = 12;
             strength = 2;
         }
-        if (jobLevel == (7))
+        if (jobLevel == 7)
         {
-            jobName = ("Lean Startup Investor");
+            jobName = "Lean Startup Investor";
 
-            clickPower = (150);
+            clickPower = 150;
             charm = 9;
             intelligence = 15;
             skill = 13;
             strength = 2;
         }
-        if (jobLevel == (8))
+        if (jobLevel == 8)
         {
-            jobName = ("Investor");
+            jobName = "Investor";
 
-            clickPower = (250);
+            clickPower = 250;
             charm = 14;
             intelligence = 19;
             skill = 17;
             strength = 4;
         }
 
-        if (jobLevel == (9))
+        if (jobLevel == 9)
         {
-            jobName = ("Venture Capitalist");
+            jobName = "Venture Capitalist";
 
-            clickPower = (500);
+            clickPower = 500;
             charm = 20;
             intelligence = 30;
             skill = 25;
             strength = 6;
         }
-        if (jobLevel == (10))
+        if (jobLevel == 10)
         {
-            jobName = ("Angel Investor");
+            jobName = "Angel Investor";
 
-            clickPower = (800);
+            clickPower = 800;
         }
     }
     public bool JobPromoteCheck(bool YesNo)
@@ -178,16 +178,16 @@ public class JobInvestorManager : MonoBehaviour {
         }
         if (jobLevel == 10)
         {
-            infoWindow.text = ("You already reached the top of your field!");
+            infoWindow.text = "You already reached the top of your field!";
             return YesNo;
         }
         if (YesNo == false)
         {
-            infoWindow.text = ("Improve your stats to promote.");
+            infoWindow.text = "Improve your stats to promote.";
         }
         if (YesNo == true)
         {
-            infoWindow.text = ("Congratulations. You're promoted!");
+            infoWindow.text = "Congratulations. You're promoted!";
         }
         return YesNo;
     }
