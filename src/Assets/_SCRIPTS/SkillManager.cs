@@ -153,12 +153,12 @@ public class SkillManager : MonoBehaviour {
 	{
             if (statmanager.money >= strCost && strengthName != "Strongman Champion")
             {
-                statmanager.money = statmanager.money -= strCost;
+                statmanager.money -= strCost;
                 pStrength += 1.0f;
                 StrengthNames();
                 strCost = Mathf.Round(baseCost * Mathf.Pow(2.1f, pStrength));
                 infoWindow.text = "Strength Improved!";
-				vStrength += (1.0f);
+				vStrength += 1.0f;
                 strDisplay.text = "" + vStrength;
                 settings.SoundUpgrade();
             }
@@ -173,12 +173,12 @@ public class SkillManager : MonoBehaviour {
 	{
             if (statmanager.money >= intCost && intelligenceName != "Think Tank")
             {
-                statmanager.money = statmanager.money -= intCost;
+                statmanager.money -= intCost;
                 pIntelligence += 1.0f;
                 IntelligenceNames();
                 intCost = Mathf.Round(baseCost * Mathf.Pow(1.95f, pIntelligence));
                 infoWindow.text = "Intelligence Improved!";
-				vIntelligence += (1.0f);
+				vIntelligence += 1.0f;
                 intDisplay.text = "" + vIntelligence;
                 settings.SoundUpgrade();
             }
@@ -193,12 +193,12 @@ public class SkillManager : MonoBehaviour {
 	{
             if (statmanager.money >= chaCost && charmName != "Ted Talks")
             {
-                statmanager.money = statmanager.money -= chaCost;
+                statmanager.money -= chaCost;
                 pCharm += 1.0f;
                 CharmNames();
                 chaCost = Mathf.Round(baseCost * Mathf.Pow(2.25f, pCharm));
                 infoWindow.text = "Charm Improved!";
-				vCharm += (1.0f);
+				vCharm += 1.0f;
                 chaDisplay.text = "" + vCharm;
                 settings.SoundUpgrade();
             }
@@ -213,12 +213,12 @@ public class SkillManager : MonoBehaviour {
 	{
             if (statmanager.money >= skiCost && skillName != "Establish Skynet")
             {
-                statmanager.money = statmanager.money -= skiCost;
+                statmanager.money -= skiCost;
                 pSkill += 1.0f;
                 SkillNames();
                 skiCost = Mathf.Round(baseCost * Mathf.Pow(1.95f, pSkill));
                 infoWindow.text = "Skill Improved!";
-				vSkill += (1.0f);
+				vSkill += 1.0f;
                 skiDisplay.text = "" + vSkill;
                 settings.SoundUpgrade();
             }
