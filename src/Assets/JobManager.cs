@@ -71,17 +71,13 @@ public class JobManager : MonoBehaviour {
 			jobInfo.text = jobName + "\nCost: " + cost + "\nPower: +" + clickPower;
 		}
 
-		int _clickCount = 0;
-		int _carClicker = 0;
-
-		_clickCount = clickPower - (int)relationships.rDecrease[relationships.rIndex] - (int)housemanager.hDecrease[housemanager.hIndex];
+		int income = clickPower - (int)relationships.rDecrease[relationships.rIndex] - (int)housemanager.hDecrease[housemanager.hIndex];
 
 		/**********IF YOU HAVE A CAR (cIndex > 0), CAR WILL MULTIPLY EARNED MONEY!!**********/
 		if (carmanager.cIndex > 0 && tickValue > 0) {
-			_carClicker = _clickCount * (int)carmanager.cIncrease[carmanager.cIndex];
-			tickValue = _carClicker + REincrease;
+			tickValue = income * (int)carmanager.cIncrease[carmanager.cIndex] + REincrease;
 		} else {
-			tickValue = _clickCount + REincrease;
+			tickValue = income + REincrease;
 		}
 
 		if (_slider.value >= 100) {

@@ -34,9 +34,7 @@ public class MoneyPerSec : MonoBehaviour
 
     public float GetMoneyPerSec()
     {
-        float basegps = 0;
-        basegps += jobManager.tickValue;
-        return basegps;
+        return jobManager.tickValue;
     }
 
     IEnumerator AutoTick()
