@@ -43,8 +43,8 @@ public class GlobalScript : MonoBehaviour {
 		var timeSpan = TimeSpan.FromSeconds(currentPlayTime);
 		timeConverterCurrent = string.Format("{0:D2}:{1:D2}:{2:D2}", timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);
 
-		var timeSpan2 = TimeSpan.FromSeconds(totalPlayTime);
-		timeConverterTotal = string.Format("{0:D2}:{1:D2}:{2:D2}", timeSpan2.Hours, timeSpan2.Minutes, timeSpan2.Seconds);
+		var totalTimeSpan = TimeSpan.FromSeconds(totalPlayTime);
+		timeConverterTotal = string.Format("{0:D2}:{1:D2}:{2:D2}", totalTimeSpan.Hours, totalTimeSpan.Minutes, totalTimeSpan.Seconds);
 	}
 
 	public void ResetGame(){

@@ -9,13 +9,13 @@ public class Settings : MonoBehaviour {
 	public GameObject Sound_Upgrade; 
 
     private AudioSource ButtonPressSource;
-    private AudioSource Sound_Upgrade_Clip;
+    private AudioSource SoundUpgradeSource;
     public bool FXon;
 
     private void Awake()
     {
         ButtonPressSource = ButtonPress.GetComponent<AudioSource>();
-        Sound_Upgrade_Clip = Sound_Upgrade.GetComponent<AudioSource>();
+        SoundUpgradeSource = Sound_Upgrade.GetComponent<AudioSource>();
     }
 
     void Start()
@@ -38,7 +38,7 @@ public class Settings : MonoBehaviour {
     {        
         if (FXon == true)
         {
-            Sound_Upgrade_Clip.Play();
+            SoundUpgradeSource.Play();
         }
     }
 
